@@ -1,0 +1,22 @@
+#region Using Directives
+
+using QRun.Views;
+
+#endregion
+
+namespace QRun.Prensenters
+{
+    public class SetupPresenter
+    {
+        ISetupView _view;
+
+        public SetupPresenter(ISetupView view)
+        {
+            _view = view;
+        }
+
+        public void DeleteWord()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace QRun.Views
+{
+    public interface ISetupView
+    {
+        MagicWord MagicMord { get; }
+
+        event EventHandler Loaded;
+    }
+}
