@@ -31,6 +31,7 @@ namespace QRun
 
             ProcessStartInfo info = new ProcessStartInfo(command);
             info.WorkingDirectory = this.WorkingDir;
+            info.Arguments = this.Parameters;
 
             process.StartInfo = info;
 

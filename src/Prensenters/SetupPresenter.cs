@@ -15,8 +15,14 @@ namespace QRun.Prensenters
             _view = view;
         }
 
+        public void SaveWord()
+        {
+            ConfigurationService.GetInstance().Save(_view.MagicMord);
+        }
+
         public void DeleteWord()
         {
+            ConfigurationService.GetInstance().Delete(_view.MagicMord);
         }
     }
 }

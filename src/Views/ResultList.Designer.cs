@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace UserControls
+namespace QRun.UserControls
 {
     public partial class ResultList : UserControl
     {

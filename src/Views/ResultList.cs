@@ -9,7 +9,7 @@ using QRun;
 
 #endregion
 
-namespace UserControls
+namespace QRun.UserControls
 {
     public partial class ResultList : UserControl
     {

@@ -221,7 +221,7 @@ namespace QRun
             {
                 if (name.IndexOf("http") != -1 || name.IndexOf("https") != -1)
                 {
-                    return new MagicWord() { FileNameOrURL = "http://www.google.fr" };
+                    return new MagicWord() { FileNameOrURL = name };
                 }
             }
             #endregion 

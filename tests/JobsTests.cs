@@ -1,0 +1,262 @@
+#region Using Directives
+
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+#endregion
+
+namespace QRun.Tests
+{
+    /// <summary>
+    /// One test a job of shared/jobs.md, through QRun as Program.Main starts it
+    /// </summary>
+    [TestFixture]
+    public class JobsTests : QRunTestBase
+    {
+        [Test]
+        public void Job01_StartOpensTheWindowAtItsSavedPositionWithTheConfiguration()
+        {
+            ConfigurationService.GetInstance().configuration.PosX = 40;
+            ConfigurationService.GetInstance().configuration.PosY = 30;
+
+            this.StartQRun();
+
+            Assert.AreEqual(new Point(40, 30), this.qrun.Location);
+            string config = File.ReadAllText(ConfigFile);
+            StringAssert.Contains("<Name>gg</Name>", config);
+            StringAssert.Contains("<Name>go</Name>", config);
+            StringAssert.Contains("<SearchWaitingTimer>200</SearchWaitingTimer>", config);
+            Assert.IsTrue(File.Exists(QuickNoteFile));
+        }
+
+        [Test]
+        public void Job02_TypedTextListsTheMatchesAfterTheTimer()
+        {
+            this.StartQRun();
+
+            this.Type("XEY");
+            Assert.IsTrue(this.Results.Visible);
+            CollectionAssert.AreEqual(new[] { "/usr/bin/xeyes" }, this.Listed);
+            Assert.AreEqual("1", Find<Label>(this.qrun, "countLabel").Text);
+
+            this.Type("zzqq");
+            Assert.IsFalse(this.Results.Visible);
+
+            this.Type("x*s");
+            CollectionAssert.Contains(this.Listed, "/usr/bin/xeyes");
+            CollectionAssert.DoesNotContain(this.Listed, "/usr/bin/xclock");
+
+            this.Type(string.Empty);
+            Assert.IsFalse(this.Results.Visible);
+        }
+
+        [Test]
+        public void Job03_ASearchOptionIsStoredAndSearchedAgain()
+        {
+            this.StartQRun();
+            this.Type("xey");
+
+            Find<CheckBox>(this.qrun, "appBox").Checked = false;
+            StringAssert.Contains("<FromInstalledApp>false</FromInstalledApp>", File.ReadAllText(ConfigFile));
+            Assert.IsFalse(this.Results.Visible);
+
+            Find<CheckBox>(this.qrun, "appBox").Checked = true;
+            StringAssert.Contains("<FromInstalledApp>true</FromInstalledApp>", File.ReadAllText(ConfigFile));
+            Assert.IsTrue(this.Results.Visible);
+        }
+
+        [Test]
+        public void Job04_AWordStartsItsProcessWithItsParametersAndTheTypedWords()
+        {
+            string made = Path.Combine(Path.GetTempPath(), "qrun-" + Guid.NewGuid());
+            ConfigurationService.GetInstance().Save(new MagicWord() { Name = "mk", FileNameOrURL = "/usr/bin/" + Constants.Token, Parameters = made });
+            this.StartQRun();
+
+            this.Run("mk touch");
+
+            Assert.IsTrue(WaitFor(() => File.Exists(made)));
+            Assert.IsFalse(this.qrun.Visible);
+            Assert.AreEqual(string.Empty, this.Box.Text);
+            Assert.IsNull(this.messageBoxCaption);
+        }
+
+        [Test]
+        public void Job05_AnItemValidatedInTheListFillsTheBox()
+        {
+            this.StartQRun();
+            this.Type("xey");
+
+            Press(this.Box, Keys.Down);
+            Item item = this.Results.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Item>()).Single();
+            Assert.IsTrue(item.ContainsFocus);
+            Assert.AreEqual("1/1", Find<Label>(this.qrun, "selectedItemLabel").Text);
+
+            Press(item, Keys.Return);
+            Assert.AreEqual("/usr/bin/xeyes", this.Box.Text);
+            Assert.IsFalse(this.Results.Visible);
+        }
+
+        [Test]
+        public void Job06_TypedCommandsOpenTheSetupWindow()
+        {
+            this.StartQRun();
+            TabControl tabs = Find<TabControl>(this.Setup, "tabControl");
+
+            this.Run("HELP");
+            Assert.IsTrue(this.Setup.Visible);
+            Assert.AreEqual("helpTab", tabs.SelectedTab.Name);
+
+            this.Run("Setup");
+            Assert.AreEqual("manageTab", tabs.SelectedTab.Name);
+
+            this.Run("edit gg");
+            Assert.AreEqual("gg", Find<TextBox>(this.Setup, "nameBox").Text);
+            StringAssert.StartsWith("http://www.google.fr/", Find<TextBox>(this.Setup, "fileNameOrURLBox").Text);
+
+            this.Run("add newword");
+            Assert.AreEqual("newword", Find<TextBox>(this.Setup, "nameBox").Text);
+            Assert.AreEqual(string.Empty, Find<TextBox>(this.Setup, "fileNameOrURLBox").Text);
+        }
+
+        [Test]
+        public void Job07_TheContextMenuOpensSetupAndHelp()
+        {
+            this.StartQRun();
+            TabControl tabs = Find<TabControl>(this.Setup, "tabControl");
+            ToolStripItemCollection items = this.qrun.ContextMenuStrip.Items;
+
+            items.Cast<ToolStripItem>().Single(i => i.Text == "Help").PerformClick();
+            Assert.IsTrue(this.Setup.Visible);
+            Assert.AreEqual("helpTab", tabs.SelectedTab.Name);
+
+            items.Cast<ToolStripItem>().Single(i => i.Text == "Setup").PerformClick();
+            Assert.AreEqual("manageTab", tabs.SelectedTab.Name);
+        }
+
+        [Test]
+        public void Job08_ExitSavesThePositionAndTheOptions()
+        {
+            this.StartQRun();
+            this.qrun.Location = new Point(55, 66);
+
+            this.Run("exit");
+
+            string config = File.ReadAllText(ConfigFile);
+            StringAssert.Contains("<PosX>55</PosX>", config);
+            StringAssert.Contains("<PosY>66</PosY>", config);
+            StringAssert.Contains("<FromMagicWord>true</FromMagicWord>", config);
+            Assert.IsFalse(this.qrun.Visible);
+        }
+
+        [Test]
+        public void Job09_EscapeHidesAndTheHotKeyShows()
+        {
+            this.StartQRun();
+
+            Press(this.Box, Keys.Escape);
+            Assert.IsFalse(this.qrun.Visible);
+
+            HotKey(this.qrun);
+            Assert.IsTrue(this.qrun.Visible);
+            Assert.IsTrue(this.Box.Focused);
+
+            Press(Find<CheckBox>(this.qrun, "wordBox"), Keys.Escape);
+            Assert.IsFalse(this.qrun.Visible);
+        }
+
+        [Test]
+        public void Job10_TheSetupWindowSavesAndDeletesAWord()
+        {
+            this.StartQRun();
+
+            this.Run("add logo");
+            Find<TextBox>(this.Setup, "fileNameOrURLBox").Text = "/usr/bin/xlogo";
+            Find<Button>(this.Setup, "saveButton").PerformClick();
+            this.Type("logo");
+            CollectionAssert.Contains(this.Listed, "logo");
+            StringAssert.Contains("<Name>logo</Name>", File.ReadAllText(ConfigFile));
+
+            this.Setup.Close();
+            this.Run("edit logo");
+            Assert.IsTrue(this.Setup.Visible);
+            Assert.AreEqual("/usr/bin/xlogo", Find<TextBox>(this.Setup, "fileNameOrURLBox").Text);
+
+            Find<Button>(this.Setup, "deleteButton").PerformClick();
+            this.Type("logo");
+            CollectionAssert.DoesNotContain(this.Listed, "logo");
+            StringAssert.DoesNotContain("<Name>logo</Name>", File.ReadAllText(ConfigFile));
+        }
+
+        [Test]
+        public void Job11_TheHotKeyShowsTheNoteAndClosingSavesIt()
+        {
+            File.WriteAllText(QuickNoteFile, "first note");
+            this.StartQRun();
+            TextBox noteBox = Find<TextBox>(this.Note, "noteBox");
+
+            HotKey(this.Note);
+            Assert.IsTrue(this.Note.Visible);
+            Assert.AreEqual("first note", noteBox.Text);
+
+            noteBox.Text = "second note";
+            this.Note.Close();
+            Assert.IsFalse(this.Note.Visible);
+            Assert.AreEqual("second note", File.ReadAllText(QuickNoteFile));
+
+            HotKey(this.Note);
+            Assert.IsTrue(this.Note.Visible);
+            Assert.AreEqual("second note", noteBox.Text);
+        }
+
+        [Test]
+        public void Job12_InstalledApplicationsComeFromAppPaths()
+        {
+            this.StartQRun();
+
+            this.Type("xcl");
+
+            CollectionAssert.AreEqual(new[] { "/usr/bin/xclock" }, this.Listed);
+            Assert.AreEqual("/tmp", Find<Label>(this.qrun, "itemDescription").Text);
+        }
+
+        [Test]
+        public void Job13_FilesOfAnIndexationAreFoundByName()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "qrun-" + Guid.NewGuid());
+            Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            File.WriteAllText(Path.Combine(folder, "sub/indexed-note.txt"), string.Empty);
+            File.WriteAllText(Path.Combine(folder, "indexed-note.log"), string.Empty);
+            Assert.IsTrue(WaitFor(() => !ConfigurationService.GetInstance().IsBusy));
+            ConfigurationService.GetInstance().configuration.Indexations.Add(new Indexation() { FolderPath = folder, FileExtentions = "*.txt" });
+            ConfigurationService.GetInstance().RefreshIndexedFilesAsync();
+            Assert.IsTrue(WaitFor(() => !ConfigurationService.GetInstance().IsBusy));
+            this.StartQRun();
+
+            this.Type("indexed-note");
+
+            CollectionAssert.AreEqual(new[] { "indexed-note.txt" }, this.Listed);
+        }
+
+        [Test]
+        public void Job14_ItemsShowTheFilesOwnIconWhenAsked()
+        {
+            ConfigurationService.GetInstance().configuration.ShowApplicationIcon = true;
+            try
+            {
+                this.StartQRun();
+                this.Type("xey");
+                Item item = this.Results.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Item>()).Single();
+
+                Assert.IsTrue(WaitFor(() => (bool)Field(item, "_iconLoaded")));
+            }
+            finally
+            {
+                ConfigurationService.GetInstance().configuration.ShowApplicationIcon = false;
+            }
+        }
+    }
+}
