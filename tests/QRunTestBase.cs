@@ -46,15 +46,10 @@ namespace QRun.Tests
         }
 
         [TearDown]
-        public void CloseAll()
+        public void StopGuard()
         {
+            this.CloseQRun();
             this.messageBoxGuard.Dispose();
-            if (this.qrun != null)
-            {
-                this.Note.Dispose();
-                this.Setup.Dispose();
-                this.qrun.Dispose();
-            }
         }
 
         /// <summary>
@@ -66,6 +61,17 @@ namespace QRun.Tests
             this.qrun.Show();
             Pump(50);
             return this.qrun;
+        }
+
+        protected void CloseQRun()
+        {
+            if (this.qrun != null)
+            {
+                this.Note.Dispose();
+                this.Setup.Dispose();
+                this.qrun.Dispose();
+                this.qrun = null;
+            }
         }
 
         protected SetupForm Setup { get { return (SetupForm)Field(this.qrun, "setupForm"); } }

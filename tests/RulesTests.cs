@@ -81,7 +81,7 @@ namespace QRun.Tests
             this.Note.Location = new Point(20, 30);
             this.Note.Size = new Size(300, 200);
             this.Note.Close();
-            this.CloseAll();
+            this.CloseQRun();
 
             this.StartQRun();
 
