@@ -55,12 +55,11 @@ namespace QRun.Tests
         /// <summary>
         /// Show a new QRun window: its Load joins the presenter, the setup window and the note
         /// </summary>
-        protected QRunForm StartQRun()
+        protected void StartQRun()
         {
             this.qrun = new QRunForm();
             this.qrun.Show();
             Pump(50);
-            return this.qrun;
         }
 
         protected void CloseQRun()
