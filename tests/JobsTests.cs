@@ -98,6 +98,16 @@ namespace QRun.Tests
             Press(item, Keys.Return);
             Assert.AreEqual("/usr/bin/xeyes", this.Box.Text);
             Assert.IsFalse(this.Results.Visible);
+
+            using (TestForm trial = new TestForm())
+            {
+                Item unhandled = trial.Controls.Find("Item", true).Cast<Item>().First();
+                Message click = Message.Create(unhandled.Handle, 0x0203, IntPtr.Zero, IntPtr.Zero);
+                unhandled.WindowTarget.OnMessage(ref click);
+                click.Msg = 0x0202;
+                unhandled.WindowTarget.OnMessage(ref click);
+                Press(unhandled, Keys.Return);
+            }
         }
 
         [Test]
@@ -239,6 +249,19 @@ namespace QRun.Tests
             this.Type("indexed-note");
 
             CollectionAssert.AreEqual(new[] { "indexed-note.txt" }, this.Listed);
+
+            Directory.CreateDirectory(folder + "-big");
+            for (int i = 0; i < 10000; i++)
+            {
+                File.WriteAllText(Path.Combine(folder + "-big", i + ".dat"), string.Empty);
+            }
+            ConfigurationService.GetInstance().configuration.Indexations.Insert(0, new Indexation() { FolderPath = folder + "-big", FileExtentions = "*.dat" });
+            ConfigurationService.GetInstance().RefreshIndexedFilesAsync();
+            this.Type("indexed-note.");
+            Assert.IsTrue(ConfigurationService.GetInstance().IsBusy);
+            CollectionAssert.AreEqual(new[] { "indexed-note.txt" }, this.Listed);
+            Assert.IsTrue(WaitFor(() => !ConfigurationService.GetInstance().IsBusy));
+            Directory.Delete(folder + "-big", true);
         }
 
         [Test]

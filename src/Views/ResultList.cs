@@ -128,7 +128,10 @@ namespace QRun.UserControls
                         
                         item.DoubleClick += delegate(object o, EventArgs args)
                                             {
-                                                SelectionValidated(item.Word, args);
+                                                if (SelectionValidated != null)
+                                                {
+                                                    SelectionValidated(item.Word, args);
+                                                }
                                             };
                                                 
                         items[i] = item;
@@ -151,7 +154,7 @@ namespace QRun.UserControls
                 return;
             }
 
-            if (item != null && e.KeyData == Keys.Return)
+            if (item != null && e.KeyData == Keys.Return && this.SelectionValidated != null)
             {
                 this.SelectionValidated(item.Word, e);
                 return;

@@ -354,7 +354,7 @@ namespace QRun
         public void RefreshIndexedFiles()
         {
             List<Indexation> indexationList = configuration.Indexations;
-            indexedFiles.Clear();
+            List<MagicWord> newIndexedFiles = new List<MagicWord>();
             foreach (Indexation indexation in indexationList)
             {
                 if (!string.IsNullOrEmpty(indexation.FolderPath) && !string.IsNullOrEmpty(indexation.FileExtentions))
@@ -365,14 +365,15 @@ namespace QRun
 
                     foreach (FileInfo filteredFile in filteredFiles)
                     {
-                        var old = indexedFiles.Find(word => filteredFile.Name.Equals(word.Name));
+                        var old = newIndexedFiles.Find(word => filteredFile.Name.Equals(word.Name));
                         if (old == null)
                         {
-                            indexedFiles.Add(new MagicWord() { Type = "IndexedFile", Name = filteredFile.Name, FileNameOrURL = filteredFile.FullName, WorkingDir = filteredFile.Directory.ToString() });
+                            newIndexedFiles.Add(new MagicWord() { Type = "IndexedFile", Name = filteredFile.Name, FileNameOrURL = filteredFile.FullName, WorkingDir = filteredFile.Directory.ToString() });
                         }
                     }
                 }
             }
+            indexedFiles = newIndexedFiles;
         }
 
         private List<FileInfo> GetFilesRecursive(string b, string fileNamePattern)
