@@ -250,18 +250,19 @@ namespace QRun.Tests
 
             CollectionAssert.AreEqual(new[] { "indexed-note.txt" }, this.Listed);
 
-            Directory.CreateDirectory(folder + "-big");
+            string big = folder + "-big";
+            Directory.CreateDirectory(big);
             for (int i = 0; i < 10000; i++)
             {
-                File.WriteAllText(Path.Combine(folder + "-big", i + ".dat"), string.Empty);
+                File.WriteAllText(Path.Combine(big, i + ".dat"), string.Empty);
             }
-            ConfigurationService.GetInstance().configuration.Indexations.Insert(0, new Indexation() { FolderPath = folder + "-big", FileExtentions = "*.dat" });
+            ConfigurationService.GetInstance().configuration.Indexations.Insert(0, new Indexation() { FolderPath = big, FileExtentions = "*.dat" });
             ConfigurationService.GetInstance().RefreshIndexedFilesAsync();
             this.Type("indexed-note.");
             Assert.IsTrue(ConfigurationService.GetInstance().IsBusy);
             CollectionAssert.AreEqual(new[] { "indexed-note.txt" }, this.Listed);
             Assert.IsTrue(WaitFor(() => !ConfigurationService.GetInstance().IsBusy));
-            Directory.Delete(folder + "-big", true);
+            Directory.Delete(big, true);
         }
 
         [Test]
