@@ -17,12 +17,12 @@ namespace QRun.Prensenters
 
         public void SaveWord()
         {
-            ConfigurationService.GetInstance().Save(_view.MagicMord);
+            ConfigurationService.GetInstance().Save(_view.MagicWord);
         }
 
         public void DeleteWord()
         {
-            ConfigurationService.GetInstance().Delete(_view.MagicMord);
+            ConfigurationService.GetInstance().Delete(_view.MagicWord);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace QRun.Views
 {
     public interface ISetupView
     {
-        MagicWord MagicMord { get; }
+        MagicWord MagicWord { get; }
 
         event EventHandler Loaded;
     }

@@ -27,7 +27,7 @@ namespace QRun
         /// <summary>
         /// The magic word described by the fields
         /// </summary>
-        public MagicWord MagicMord
+        public MagicWord MagicWord
         {
             get
             {
