@@ -40,14 +40,14 @@ namespace QRun.Prensenters
 
         public void LoadQNoteConfig()
         {
-            int width = ConfigurationService.GetInstance().configuration.QuickNotePosX;
-            int height = ConfigurationService.GetInstance().configuration.QuickNotePosY;
-            int formWidth = ConfigurationService.GetInstance().configuration.QuickNoteWidth;
-            int formHeight = ConfigurationService.GetInstance().configuration.QuickNoteHeight;
+            int posX = ConfigurationService.GetInstance().configuration.QuickNotePosX;
+            int posY = ConfigurationService.GetInstance().configuration.QuickNotePosY;
+            int width = ConfigurationService.GetInstance().configuration.QuickNoteWidth;
+            int height = ConfigurationService.GetInstance().configuration.QuickNoteHeight;
 
             string text = ConfigurationService.GetInstance().LoadQuickNote();
 
-            _view.InitializeFromConfiguration(text, width, height, formWidth, formHeight);
+            _view.InitializeFromConfiguration(text, posX, posY, width, height);
         }
     }
 }
