@@ -376,7 +376,7 @@ namespace QRun
             indexedFiles = newIndexedFiles;
         }
 
-        private List<FileInfo> GetFilesRecursive(string b, string fileNamePattern)
+        private List<FileInfo> GetFilesRecursive(string folderPath, string fileNamePattern)
         {
             // 1.
             // Store results in the file results list.
@@ -388,7 +388,7 @@ namespace QRun
 
             // 3.
             // Add initial directory.
-            stack.Push(new DirectoryInfo(b));
+            stack.Push(new DirectoryInfo(folderPath));
 
             // 4.
             // Continue while there are directories to process

@@ -28,7 +28,7 @@ namespace QRun
     private Panel topPanel;
     private Label title;
     private PictureBox wordPictureBox;
-    private PictureBox pictureBox2;
+    private PictureBox indexationPictureBox;
     private PictureBox historicPictureBox;
     private PictureBox applicationPictureBox;
     private BackgroundWorker searchBackgroundWorker;
@@ -98,7 +98,7 @@ namespace QRun
       this.applicationIconBox = new PictureBox();
       this.optionPanel = new Panel();
       this.wordPictureBox = new PictureBox();
-      this.pictureBox2 = new PictureBox();
+      this.indexationPictureBox = new PictureBox();
       this.historicPictureBox = new PictureBox();
       this.applicationPictureBox = new PictureBox();
       this.IndexationBox = new CheckBox();
@@ -119,7 +119,7 @@ namespace QRun
       ((ISupportInitialize)(this.applicationIconBox)).BeginInit();
       this.optionPanel.SuspendLayout();
       ((ISupportInitialize)(this.wordPictureBox)).BeginInit();
-      ((ISupportInitialize)(this.pictureBox2)).BeginInit();
+      ((ISupportInitialize)(this.indexationPictureBox)).BeginInit();
       ((ISupportInitialize)(this.historicPictureBox)).BeginInit();
       ((ISupportInitialize)(this.applicationPictureBox)).BeginInit();
       this.searchPanel.SuspendLayout();
@@ -151,7 +151,7 @@ namespace QRun
       // optionPanel
       // 
       this.optionPanel.Controls.Add(this.wordPictureBox);
-      this.optionPanel.Controls.Add(this.pictureBox2);
+      this.optionPanel.Controls.Add(this.indexationPictureBox);
       this.optionPanel.Controls.Add(this.historicPictureBox);
       this.optionPanel.Controls.Add(this.applicationPictureBox);
       this.optionPanel.Controls.Add(this.IndexationBox);
@@ -174,16 +174,16 @@ namespace QRun
       this.wordPictureBox.TabStop = false;
       this.toolTip.SetToolTip(this.wordPictureBox, "KeyWord");
       // 
-      // pictureBox2
+      // indexationPictureBox
       // 
-      this.pictureBox2.Image = Properties.Resources.recherche_16;
-      this.pictureBox2.Location = new Point(53, 5);
-      this.pictureBox2.Name = "pictureBox2";
-      this.pictureBox2.Size = new Size(16, 16);
-      this.pictureBox2.SizeMode = PictureBoxSizeMode.AutoSize;
-      this.pictureBox2.TabIndex = 6;
-      this.pictureBox2.TabStop = false;
-      this.toolTip.SetToolTip(this.pictureBox2, "Indexed Files");
+      this.indexationPictureBox.Image = Properties.Resources.recherche_16;
+      this.indexationPictureBox.Location = new Point(53, 5);
+      this.indexationPictureBox.Name = "indexationPictureBox";
+      this.indexationPictureBox.Size = new Size(16, 16);
+      this.indexationPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
+      this.indexationPictureBox.TabIndex = 6;
+      this.indexationPictureBox.TabStop = false;
+      this.toolTip.SetToolTip(this.indexationPictureBox, "Indexed Files");
       // 
       // historicPictureBox
       // 
@@ -366,7 +366,7 @@ namespace QRun
       this.optionPanel.ResumeLayout(false);
       this.optionPanel.PerformLayout();
       ((ISupportInitialize)(this.wordPictureBox)).EndInit();
-      ((ISupportInitialize)(this.pictureBox2)).EndInit();
+      ((ISupportInitialize)(this.indexationPictureBox)).EndInit();
       ((ISupportInitialize)(this.historicPictureBox)).EndInit();
       ((ISupportInitialize)(this.applicationPictureBox)).EndInit();
       this.searchPanel.ResumeLayout(false);

@@ -12,9 +12,9 @@ namespace QRun.UserControls
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel resultPanel;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel headerPanel;
         private System.Windows.Forms.Label countLabel;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label totalLabel;
         private System.Windows.Forms.Label selectedItemLabel;
 
         protected override void Dispose(bool disposing)
@@ -28,11 +28,11 @@ namespace QRun.UserControls
         private void InitializeComponent()
         {
             this.resultPanel = new System.Windows.Forms.Panel();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.headerPanel = new System.Windows.Forms.Panel();
             this.selectedItemLabel = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.totalLabel = new System.Windows.Forms.Label();
             this.countLabel = new System.Windows.Forms.Label();
-            this.panel2.SuspendLayout();
+            this.headerPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // resultPanel
@@ -44,17 +44,17 @@ namespace QRun.UserControls
             this.resultPanel.Size = new System.Drawing.Size(344, 213);
             this.resultPanel.TabIndex = 0;
             // 
-            // panel2
+            // headerPanel
             // 
-            this.panel2.BackColor = System.Drawing.Color.DimGray;
-            this.panel2.Controls.Add(this.selectedItemLabel);
-            this.panel2.Controls.Add(this.label1);
-            this.panel2.Controls.Add(this.countLabel);
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel2.Location = new System.Drawing.Point(0, 0);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(350, 14);
-            this.panel2.TabIndex = 2;
+            this.headerPanel.BackColor = System.Drawing.Color.DimGray;
+            this.headerPanel.Controls.Add(this.selectedItemLabel);
+            this.headerPanel.Controls.Add(this.totalLabel);
+            this.headerPanel.Controls.Add(this.countLabel);
+            this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.headerPanel.Location = new System.Drawing.Point(0, 0);
+            this.headerPanel.Name = "headerPanel";
+            this.headerPanel.Size = new System.Drawing.Size(350, 14);
+            this.headerPanel.TabIndex = 2;
             // 
             // selectedItemLabel
             // 
@@ -68,16 +68,16 @@ namespace QRun.UserControls
             this.selectedItemLabel.TabIndex = 2;
             this.selectedItemLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
-            // label1
+            // totalLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.LightGray;
-            this.label1.Location = new System.Drawing.Point(5, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(25, 12);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Total";
+            this.totalLabel.AutoSize = true;
+            this.totalLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.totalLabel.ForeColor = System.Drawing.Color.LightGray;
+            this.totalLabel.Location = new System.Drawing.Point(5, 0);
+            this.totalLabel.Name = "totalLabel";
+            this.totalLabel.Size = new System.Drawing.Size(25, 12);
+            this.totalLabel.TabIndex = 1;
+            this.totalLabel.Text = "Total";
             // 
             // countLabel
             // 
@@ -96,13 +96,13 @@ namespace QRun.UserControls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.BackColor = System.Drawing.Color.Silver;
-            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.headerPanel);
             this.Controls.Add(this.resultPanel);
             this.DoubleBuffered = true;
             this.Name = "ResultList";
             this.Size = new System.Drawing.Size(350, 236);
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.headerPanel.ResumeLayout(false);
+            this.headerPanel.PerformLayout();
             this.ResumeLayout(false);
         }
     }

@@ -47,7 +47,7 @@ namespace QRun.UserControls
 
             _currentMaxIndex = 0;
 
-            DoIt();
+            AddNextItems();
 
             Console.WriteLine("Number of items : " + magicWords.Count);
 
@@ -109,11 +109,11 @@ namespace QRun.UserControls
 
             if (item.Index == this._currentMaxIndex && _currentMaxIndex < _totalFound)
             {
-                DoIt();
+                AddNextItems();
             }
         }
 
-        private void DoIt()
+        private void AddNextItems()
         {
             var items = new Item[10];
 
