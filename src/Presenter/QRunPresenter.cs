@@ -97,7 +97,7 @@ namespace QRun.Presenter
 
         private void OnLoaded(object sender, EventArgs e)
         {
-            HotKeyService service = new HotKeyService(8, Keys.Q, sender as Form);
+            HotKeyService service = new HotKeyService(Constants.WIN, Keys.Q, sender as Form);
             service.Register();
             Configuration configuration = ConfigurationService.GetInstance().configuration;
             _view.InitializeFromConfiguration(configuration);

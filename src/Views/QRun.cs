@@ -514,7 +514,7 @@ namespace QRun
     /// <param name="m"></param>
     protected override void WndProc(ref Message m)
     {
-      if (0x0312 == m.Msg)
+      if (Constants.WM_HOTKEY_MSG_ID == m.Msg)
       {
         HandleHotKey();
       }
