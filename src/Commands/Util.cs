@@ -39,7 +39,7 @@ namespace QRun
         }
         
         private static int[] dirmap = { 1, 5, 4, 6, 2, 10, 8, 9 };
-        private static int[] effmap = { 0, unchecked((int)0x00040000), 0x00000010, unchecked((int)0x00080000) };
+        private static int[] effmap = { 0, 0x00040000, 0x00000010, 0x00080000 };
 
         public static bool DoesWildcardMatch(string originalString, string searchString)
         {
