@@ -23,11 +23,10 @@ namespace QRun.Presenter
             _view.SearchedTextChanged += OnTextChanged;
             _view.SearchOptionChanged += OnSearchOptionChanged;
             _view.Exited += OnExit;
-            _timer = new Timer { };
+            _timer = new Timer();
             _timer.Tick += OnTick;
             int elapsedTime = ConfigurationService.GetInstance().configuration.SearchWaitingTimer;
-            int interval = elapsedTime == 0 ? 200 : elapsedTime; 
-            _timer.Interval = interval;
+            _timer.Interval = elapsedTime == 0 ? 200 : elapsedTime;
         }
 
         private void OnMagicWordValidated(object sender, TextArgs e)
@@ -47,10 +46,9 @@ namespace QRun.Presenter
                 }
                 else if ("add".Equals(firstWord, StringComparison.InvariantCultureIgnoreCase) || "edit".Equals(firstWord, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    MagicWord word = new MagicWord();
                     if (splitedText.Count() > 1)
                     {
-                        word = ConfigurationService.GetInstance().FindWordWithName(splitedText[1]) ?? new MagicWord() { Name = splitedText[1] };
+                        MagicWord word = ConfigurationService.GetInstance().FindWordWithName(splitedText[1]) ?? new MagicWord() { Name = splitedText[1] };
                         _view.AddOrEditMagicWord(word);
                         return;
                     }

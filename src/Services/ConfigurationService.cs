@@ -402,7 +402,7 @@ namespace QRun
                 {
                     // B
                     // Add all files at this directory to the result List.
-                    result.AddRange(dir.GetFiles(string.Format("{0}", fileNamePattern), SearchOption.TopDirectoryOnly).ToList());
+                    result.AddRange(dir.GetFiles(fileNamePattern, SearchOption.TopDirectoryOnly));
 
 
                     // C

@@ -87,9 +87,7 @@ namespace QRun
                 {
                     try
                     {
-                        string expat = Word.FileNameOrURL;
-
-                        this.iconBox.Image = System.Drawing.Icon.ExtractAssociatedIcon(expat).ToBitmap();
+                        this.iconBox.Image = System.Drawing.Icon.ExtractAssociatedIcon(Word.FileNameOrURL).ToBitmap();
 
                         _iconLoaded = true;
                     }

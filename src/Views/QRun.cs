@@ -386,7 +386,7 @@ namespace QRun
     /// <param name="e"></param>
     private void OnQRunLoad(object sender, EventArgs e)
     {
-      QRunPresenter presenter = new QRunPresenter(this);
+      new QRunPresenter(this);
       
       if (Loaded != null)
       {
@@ -645,9 +645,9 @@ namespace QRun
     /// </summary>
     public void CannotExecute ()
     {
-      DialogResult? result = MessageBox.Show("Show setup ?", "Process cannot be started", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+      DialogResult result = MessageBox.Show("Show setup ?", "Process cannot be started", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-      if (DialogResult.Yes == result && null != result)
+      if (DialogResult.Yes == result)
       {
         this.setupForm.ShowManageTab();
       }
@@ -702,9 +702,9 @@ namespace QRun
     /// </summary>
     public void CannotFindResult (string searchText)
     {
-      DialogResult? result = MessageBox.Show("Magic Word doesn't exist ...", "Edit Magic Word", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+      DialogResult result = MessageBox.Show("Magic Word doesn't exist ...", "Edit Magic Word", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-      if (DialogResult.Yes == result && null != result)
+      if (DialogResult.Yes == result)
       {
         this.setupForm.LoadMagicWord(new MagicWord { Name = searchText });
         this.setupForm.Show();

@@ -115,8 +115,6 @@ namespace QRun.UserControls
 
         private void AddNextItems()
         {
-            var items = new Item[10];
-
             for (int i = 0; i < 10; i++)
             {
                 if (_currentMaxIndex < _totalFound)
@@ -134,8 +132,6 @@ namespace QRun.UserControls
                                                 }
                                             };
                                                 
-                        items[i] = item;
-
                         this.resultPanel.Controls.Add(item);
                         this.resultPanel.Controls.SetChildIndex(item, 0);
 
