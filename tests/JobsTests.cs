@@ -12,13 +12,13 @@ using NUnit.Framework;
 namespace QRun.Tests
 {
     /// <summary>
-    /// One test a job of shared/jobs.md, through QRun as Program.Main starts it
+    /// One test a job of QRun, through QRun as Program.Main starts it
     /// </summary>
     [TestFixture]
     public class JobsTests : QRunTestBase
     {
         [Test]
-        public void Job01_StartOpensTheWindowAtItsSavedPositionWithTheConfiguration()
+        public void StartOpensTheWindowAtItsSavedPositionWithTheConfiguration()
         {
             ConfigurationService.GetInstance().configuration.PosX = 40;
             ConfigurationService.GetInstance().configuration.PosY = 30;
@@ -34,7 +34,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job02_TypedTextListsTheMatchesAfterTheTimer()
+        public void TypedTextListsTheMatchesAfterTheTimer()
         {
             this.StartQRun();
 
@@ -55,7 +55,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job03_ASearchOptionIsStoredAndSearchedAgain()
+        public void ASearchOptionIsStoredAndSearchedAgain()
         {
             this.StartQRun();
             this.Type("xey");
@@ -70,7 +70,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job04_AWordStartsItsProcessWithItsParametersAndTheTypedWords()
+        public void AWordStartsItsProcessWithItsParametersAndTheTypedWords()
         {
             string made = Path.Combine(Path.GetTempPath(), "qrun-" + Guid.NewGuid());
             ConfigurationService.GetInstance().Save(new MagicWord() { Name = "mk", FileNameOrURL = "/usr/bin/" + Constants.Token, Parameters = made });
@@ -85,7 +85,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job05_AnItemValidatedInTheListFillsTheBox()
+        public void AnItemValidatedInTheListFillsTheBox()
         {
             this.StartQRun();
             this.Type("xey");
@@ -111,7 +111,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job06_TypedCommandsOpenTheSetupWindow()
+        public void TypedCommandsOpenTheSetupWindow()
         {
             this.StartQRun();
             TabControl tabs = Find<TabControl>(this.Setup, "tabControl");
@@ -133,7 +133,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job07_TheContextMenuOpensSetupAndHelp()
+        public void TheContextMenuOpensSetupAndHelp()
         {
             this.StartQRun();
             TabControl tabs = Find<TabControl>(this.Setup, "tabControl");
@@ -148,7 +148,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job08_ExitSavesThePositionAndTheOptions()
+        public void ExitSavesThePositionAndTheOptions()
         {
             this.StartQRun();
             this.qrun.Location = new Point(55, 66);
@@ -163,7 +163,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job09_EscapeHidesAndTheHotKeyShows()
+        public void EscapeHidesAndTheHotKeyShows()
         {
             this.StartQRun();
 
@@ -179,7 +179,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job10_TheSetupWindowSavesAndDeletesAWord()
+        public void TheSetupWindowSavesAndDeletesAWord()
         {
             this.StartQRun();
 
@@ -202,7 +202,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job11_TheHotKeyShowsTheNoteAndClosingSavesIt()
+        public void TheHotKeyShowsTheNoteAndClosingSavesIt()
         {
             File.WriteAllText(QuickNoteFile, "first note");
             this.StartQRun();
@@ -223,7 +223,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job12_InstalledApplicationsComeFromAppPaths()
+        public void InstalledApplicationsComeFromAppPaths()
         {
             this.StartQRun();
 
@@ -234,7 +234,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job13_FilesOfAnIndexationAreFoundByName()
+        public void FilesOfAnIndexationAreFoundByName()
         {
             string folder = Path.Combine(Path.GetTempPath(), "qrun-" + Guid.NewGuid());
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
@@ -266,7 +266,7 @@ namespace QRun.Tests
         }
 
         [Test]
-        public void Job14_ItemsShowTheFilesOwnIconWhenAsked()
+        public void ItemsShowTheFilesOwnIconWhenAsked()
         {
             ConfigurationService.GetInstance().configuration.ShowApplicationIcon = true;
             try
