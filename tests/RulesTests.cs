@@ -94,14 +94,15 @@ namespace QRun.Tests
         {
             this.StartQRun();
             Panel top = Find<Panel>(this.qrun, "topPanel");
-            Cursor.Position = new Point(100, 100);
+            Point first = this.qrun.Location;
+            Cursor.Position = top.PointToScreen(new Point(5, 5));
             Message down = Message.Create(top.Handle, 0x0201, (IntPtr)1, (IntPtr)(5 << 16 | 5));
             top.WindowTarget.OnMessage(ref down);
             Message move = Message.Create(top.Handle, 0x0200, (IntPtr)1, (IntPtr)(5 << 16 | 5));
             top.WindowTarget.OnMessage(ref move);
-            Point first = this.qrun.Location;
+            Assert.AreEqual(first, this.qrun.Location);
 
-            Cursor.Position = new Point(150, 120);
+            Cursor.Position = top.PointToScreen(new Point(55, 25));
             top.WindowTarget.OnMessage(ref move);
             Assert.AreEqual(new Point(first.X + 50, first.Y + 20), this.qrun.Location);
         }

@@ -467,7 +467,8 @@ namespace QRun
     {
       if (MouseButtons.Left == e.Button)
       {
-        this.mouseOffSet = new Point(-e.X - SystemInformation.FixedFrameBorderSize.Width, - e.Y - SystemInformation.CaptionHeight - SystemInformation.FixedFrameBorderSize.Height);
+        Point pressed = ((Control)sender).PointToScreen(e.Location);
+        this.mouseOffSet = new Point(this.Location.X - pressed.X, this.Location.Y - pressed.Y);
         this.isMouseDown = true;
       }
     }
