@@ -130,6 +130,9 @@ namespace QRun.Tests
             this.Run("add newword");
             Assert.AreEqual("newword", Find<TextBox>(this.Setup, "nameBox").Text);
             Assert.AreEqual(string.Empty, Find<TextBox>(this.Setup, "fileNameOrURLBox").Text);
+
+            this.Run("add");
+            Assert.AreEqual(string.Empty, Find<TextBox>(this.Setup, "nameBox").Text);
         }
 
         [Test]

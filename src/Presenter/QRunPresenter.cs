@@ -52,6 +52,7 @@ namespace QRun.Presenter
                         _view.AddOrEditMagicWord(word);
                         return;
                     }
+                    _view.AddOrEditMagicWord(new MagicWord());
                 }
                 else if ("setup".Equals(firstWord, StringComparison.InvariantCultureIgnoreCase))
                 {
