@@ -46,6 +46,9 @@ namespace QRun.Tests
             this.Type("zzqq");
             Assert.IsFalse(this.Results.Visible);
 
+            this.Type("x+");
+            Assert.IsFalse(this.Results.Visible);
+
             this.Type("x*s");
             CollectionAssert.Contains(this.Listed, "/usr/bin/xeyes");
             CollectionAssert.DoesNotContain(this.Listed, "/usr/bin/xclock");

@@ -47,7 +47,7 @@ namespace QRun
 
             try
             {
-                Regex regex = new Regex(searchString.Replace("\\", "\\\\").Replace(".", "\\.").Replace("*", ".*"));
+                Regex regex = new Regex(Regex.Escape(searchString).Replace("\\*", ".*"));
 
                 match = regex.IsMatch(originalString);
             }
