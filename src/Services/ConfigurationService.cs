@@ -100,7 +100,7 @@ namespace QRun
             using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(path))
             {
                 string[] names = rk.GetSubKeyNames();
-                var keys = names.Select(a => new { keyName = a, key = rk.OpenSubKey(a) });
+                var keys = names.Select(a => new { keyName = a, key = rk.OpenSubKey(a) }).ToList();
                 var magicWords = keys.Select(a => new MagicWord()
                                                       {
                                                           Type = "InstalledApp",
@@ -112,6 +112,7 @@ namespace QRun
                                      .FindAll(word => word.Name != null);
 
                 magicWords.ForEach(word => installedApplications.Add(word));
+                keys.ForEach(a => a.key.Close());
             }
         }
 
