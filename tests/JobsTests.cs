@@ -42,9 +42,11 @@ namespace QRun.Tests
             Assert.IsTrue(this.Results.Visible);
             CollectionAssert.AreEqual(new[] { "/usr/bin/xeyes" }, this.Listed);
             Assert.AreEqual("1", Find<Label>(this.qrun, "countLabel").Text);
+            Item shown = this.Results.Controls.Find("Item", true).Cast<Item>().Single();
 
             this.Type("zzqq");
             Assert.IsFalse(this.Results.Visible);
+            Assert.IsTrue(shown.IsDisposed);
 
             this.Type("x+");
             Assert.IsFalse(this.Results.Visible);

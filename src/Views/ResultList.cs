@@ -88,6 +88,11 @@ namespace QRun.UserControls
 
         public void Clear()
         {
+            for (int i = this.resultPanel.Controls.Count - 1; i >= 0; i--)
+            {
+                this.resultPanel.Controls[i].Dispose();
+            }
+
             this.resultPanel.Controls.Clear();
 
             if (magicWords != null)
